@@ -550,7 +550,7 @@ namespace iport
 
         private void btnExtend_Click(object sender, EventArgs e)
         {
-            btnExtend.Text = groupBox1.Visible == false ? "扩展" : "隐藏";
+            btnExtend.Text = groupBox1.Visible == false ? "隐藏" : "扩展";
             if (groupBox1.Visible)
             {
                 groupBox1.Visible = false;

@@ -201,19 +201,23 @@ namespace iport
         private void Com_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // Runs on the SerialPort event thread, not the UI thread. It only appends bytes to
-            // rcvbuf at offset rcvlen and leaves the display to main_setp on the timer.
-            int len = COM.comm.BytesToRead;//先存好长度
-            // When the append would reach MaxPortLen, everything gathered but not yet shown is
-            // dropped by resetting rcvlen to 0. This event's bytes stay in the port's input buffer
-            // for a later event. Example: rcvlen 10,485,000 plus 1,000 new bytes gives 10,486,000,
-            // which is at least 10,485,760.
-            if (COM.rcvlen + len >= MaxPortLen)
+            // rcvbuf at offset rcvlen and leaves the display to main_setp on the timer. Both hold
+            // the lock on rcvbuf while they use rcvbuf and rcvlen.
+            lock (COM.rcvbuf)
             {
-                COM.rcvlen = 0;
-                return;
+                int len = COM.comm.BytesToRead;//先存好长度
+                // When the append would reach MaxPortLen, everything gathered but not yet shown
+                // is dropped by resetting rcvlen to 0. This event's bytes stay in the port's input
+                // buffer for a later event. Example: rcvlen 10,485,000 plus 1,000 new bytes gives
+                // 10,486,000, which is at least 10,485,760.
+                if (COM.rcvlen + len >= MaxPortLen)
+                {
+                    COM.rcvlen = 0;
+                    return;
+                }
+                COM.comm.Read(COM.rcvbuf, COM.rcvlen, len);
+                COM.rcvlen += len;            
             }
-            COM.comm.Read(COM.rcvbuf, COM.rcvlen, len);
-            COM.rcvlen += len;            
         }
 
         private void AutoPortSearch()
@@ -232,10 +236,10 @@ namespace iport
             Array.Sort(ports);
             if (ports.Count() == 0)
             {//没有检测到串口
+                COM.count = 0;
             }
             else
             {
-                // count is written only when at least one port is listed.
                 COM.count = ports.Count();
                 foreach (string i in ports)
                 {
@@ -289,6 +293,9 @@ namespace iport
             catch (Exception e)
             {
                 COM.comm = new SerialPort();
+                COM.comm.NewLine = "\r\n";
+                COM.comm.DataReceived += new SerialDataReceivedEventHandler(Com_DataReceived);
+                COM.state = 0;
                 MessageBox.Show(e.Message);
                 return;
             }
@@ -465,8 +472,7 @@ namespace iport
 
                 //先保存再换名，不然会保存到新文件名里面的
                 INIFILE.Profile.SaveAsProfile(saveFile.FileName.ToString());
-                // Keeps only the part after the last backslash, so "D:\cfg\a.ini" becomes "a.ini".
-                INIFILE.Profile.File_NAME = name.Substring(name.LastIndexOf("\\") + 1);
+                INIFILE.Profile.File_NAME = name;
                 
                 //太烦了，都保存吧，打开文件改变的也保存
                 AutoSaveData();
@@ -494,7 +500,7 @@ namespace iport
             {
                 //获取一下文件名用来加载到控件上去               
                 string name = saveFile.FileName.ToString();                
-                INIFILE.Profile.File_NAME = name.Substring(name.LastIndexOf("\\") + 1);
+                INIFILE.Profile.File_NAME = name;
 
                 //保存文件名
                 INIFILE.Profile.SaveFileName();
@@ -657,7 +663,7 @@ namespace iport
             else
             {
                 OpenPort();
-                btnPort.Text = "关闭串口";
+                btnPort.Text = COM.comm.IsOpen ? "关闭串口" : "打开串口";
             }
             // Send is enabled only while the port is actually open.
             btnSend.Enabled = COM.comm.IsOpen;
@@ -676,7 +682,7 @@ namespace iport
             {//HEX发送
                 // Takes non-overlapping two-character hex pairs and skips everything between them.
                 // Example: "AA 55 0D0A" sends AA 55 0D 0A, and "123" sends only 12.
-                MatchCollection MC = Regex.Matches(textBoxSend.Text, @"(?i)[\d+a-f]{2}");
+                MatchCollection MC = Regex.Matches(textBoxSend.Text, @"(?i)[\da-f]{2}");
                 //作为接收类型存储的是一个压缩的缓冲区
                 List<byte> buf = new List<byte>();//填充到这个临时发送缓冲区
                 foreach (Match m in MC)
@@ -750,7 +756,7 @@ namespace iport
             if (n >= MultiSendNum) return;//假如自动发送功能失效，不至于让程序崩溃
             if (CheckHexs[n].Checked)
             {//HEX发送
-                MatchCollection MC = Regex.Matches(TextSends[n].Text, @"(?i)[\d+a-f]{2}");
+                MatchCollection MC = Regex.Matches(TextSends[n].Text, @"(?i)[\da-f]{2}");
                 //作为接收类型存储的是一个压缩的缓冲区
                 List<byte> buf = new List<byte>();//填充到这个临时发送缓冲区
                 foreach (Match m in MC)
@@ -801,6 +807,7 @@ namespace iport
             DateTime currentTime = DateTime.Now;
             // Everything gathered since the last tick is shown as one block. With timestamps on, a
             // frame that arrives across two ticks appears as two RcvBuf[n] entries.
+            lock (COM.rcvbuf)
             if (COM.rcvlen != 0)
             {//显示接收到的数据            
                 COM.rcv_cnt += COM.rcvlen;
@@ -842,7 +849,7 @@ namespace iport
                     {   //目前按10ms比例，加载文本框的值
                         // The box is read only when the count expires, and it is disabled while
                         // the option is checked, so the period stays fixed during a run.
-                        COM.timing = Convert.ToInt32(textBoxTimingCnt.Text.ToString());
+                        Int32.TryParse(textBoxTimingCnt.Text.ToString(), out COM.timing);
                     }
                     else
                     {
@@ -868,7 +875,7 @@ namespace iport
                 {
                     if (textBoxAutoTimingCnt.Text.Length > 0)
                     {   //目前按10ms比例，加载文本框的值
-                        COM.multi_timing = Convert.ToInt32(textBoxAutoTimingCnt.Text.ToString());                        
+                        Int32.TryParse(textBoxAutoTimingCnt.Text.ToString(), out COM.multi_timing);
                     }
                     else
                     {

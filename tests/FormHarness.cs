@@ -58,6 +58,16 @@ namespace iport.Tests
 
         public void Press(string button) => Get<Button>(button).PerformClick();
 
+        /// <summary>Presses a button that shows a message box, and closes the box as a user would.</summary>
+        public void PressAndDismiss(string button)
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList().ForEach(f => f.Close());
+            closer.Start();
+            Press(button);
+            closer.Dispose();
+        }
+
         public ToolStripMenuItem Item(string menu, string text) =>
             Get<ToolStripMenuItem>(menu).DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == text);
 

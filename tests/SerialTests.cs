@@ -1,4 +1,6 @@
 using System.IO.Ports;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,6 +37,8 @@ namespace iport.Tests
             using (FormHarness h = new FormHarness())
             using (SerialPort peer = FormHarness.OpenPeer())
             {
+                h.PressAndDismiss("btnPort");
+                Assert.False(h.Port.IsOpen);
                 h.OpenStandIn();
                 h.Get<TextBox>("textBoxSend").Text = "hi";
                 h.Press("btnSend");
@@ -84,6 +88,11 @@ namespace iport.Tests
                 Assert.Equal("T", FormHarness.Receive(peer, 1));
                 h.Tick(2);
                 FormHarness.AssertNothingMore(peer);
+
+                interval.Text = "1 0";
+                h.Tick(1);
+                Assert.Equal("100", interval.Text);
+                Assert.Equal("T", FormHarness.Receive(peer, 1));
             }
         }
 
@@ -129,6 +138,11 @@ namespace iport.Tests
                 auto.Checked = true;
                 h.Tick(1);
                 Assert.Equal("a", FormHarness.Receive(peer, 1));
+
+                h.Get<TextBox>("textBoxAutoTimingCnt").Text = "1 0";
+                h.Tick(1);
+                Assert.Equal("100", h.Get<TextBox>("textBoxAutoTimingCnt").Text);
+                Assert.Equal("b", FormHarness.Receive(peer, 1));
             }
         }
 
@@ -152,6 +166,28 @@ namespace iport.Tests
                 Assert.EndsWith("\r\nRcvBuf[2] = 01 FE \r\n", h.Log);
                 h.Refresh();
                 Assert.Contains("接收：4", h.Status);
+            }
+        }
+
+        [Fact]
+        public void BytesArrivingWhileTicksShowThemAreAllShown()
+        {
+            using (FormHarness h = new FormHarness())
+            using (SerialPort peer = FormHarness.OpenPeer())
+            {
+                h.OpenStandIn();
+                Thread device = new Thread(() =>
+                {
+                    for (int i = 0; i < 300; i++)
+                    {
+                        peer.Write("0123456789");
+                        h.DataReceived(10);
+                    }
+                });
+                device.Start();
+                while (device.IsAlive) h.Tick();
+                h.Tick();
+                Assert.Equal(string.Concat(Enumerable.Repeat("0123456789", 300)), h.Log);
             }
         }
 

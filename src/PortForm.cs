@@ -95,7 +95,7 @@ namespace iport
         /// Created in SkinLoad. LoadFileData and the skin menu set its SkinFile, and AutoSaveData
         /// reads it back.
         /// </summary>
-        private SkinEngine s;
+        private SkinEngine skin;
         public PortForm()
         {
             InitializeComponent();
@@ -127,7 +127,7 @@ namespace iport
 
         private void SkinLoad()
         {
-            s = new SkinEngine();
+            skin = new SkinEngine();
         }
         private void Picture_Load()
         {
@@ -201,7 +201,7 @@ namespace iport
         private void Com_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // Runs on the SerialPort event thread, not the UI thread. It only appends bytes to
-            // rcvbuf at offset rcvlen and leaves the display to main_setp on the timer. Both hold
+            // rcvbuf at offset rcvlen and leaves the display to main_step on the timer. Both hold
             // the lock on rcvbuf while they use rcvbuf and rcvlen.
             lock (COM.rcvbuf)
             {
@@ -372,12 +372,12 @@ namespace iport
                 INIFILE.Profile.MULTISENDTEXT[i] = TextSends[i].Text;
                 INIFILE.Profile.MULTISENDSTS[i] = CheckHexs[i].Checked == true ? "Y" : "N";
             }
-            INIFILE.Profile.SKIN = s.SkinFile;  
+            INIFILE.Profile.SKIN = skin.SkinFile;  
                 
             INIFILE.Profile.SaveDefaultFile();
         }
         //默认的文件名字
-        private void Reset_DefaultValuse()
+        private void Reset_DefaultValues()
         {            
             INIFILE.Profile.BAUDRATE = "115200";
             INIFILE.Profile.HEXDIS = "N";
@@ -406,16 +406,16 @@ namespace iport
             // The second call loads whatever File_NAME holds after the first.
             INIFILE.Profile.LoadProfile(INIFILE.Profile.File_NAME);
             // Must match the list in baud_Load; a stored rate not in it falls back to 115200.
-            string[] baudarry = { "300", "600", "1200", "2400", "4800", "9600",
+            string[] baudarray = { "300", "600", "1200", "2400", "4800", "9600",
                                  "19200","38400","43000","56000","57600","115200"};
             int i;
-            for (i = 0; i < baudarry.Length; i++)
+            for (i = 0; i < baudarray.Length; i++)
             {
-                if (String.Compare(baudarry[i], INIFILE.Profile.BAUDRATE) == 0)
+                if (String.Compare(baudarray[i], INIFILE.Profile.BAUDRATE) == 0)
                     break;
             }
             //没找到，加载115200
-            if (i >= baudarry.Length) COM.baud = "115200";
+            if (i >= baudarray.Length) COM.baud = "115200";
             else COM.baud = INIFILE.Profile.BAUDRATE;
 
             checkBoxHexView.Checked = (String.Compare(INIFILE.Profile.HEXDIS, "Y") == 0) ? true : false;
@@ -441,7 +441,7 @@ namespace iport
                 CheckHexs[i].Checked = (String.Compare(INIFILE.Profile.MULTISENDSTS[i], "Y") == 0) ? true : false;
             }  
             
-            s.SkinFile = INIFILE.Profile.SKIN; //2012-06-25
+            skin.SkinFile = INIFILE.Profile.SKIN; //2012-06-25
         }
 
         private void LoadDefaultData()
@@ -491,15 +491,15 @@ namespace iport
         private void ToolStripMenuItemOpen_Click(object sender, EventArgs e)
         {
             //其实款代码跟保存一样
-            OpenFileDialog saveFile = new System.Windows.Forms.OpenFileDialog();
-            saveFile.InitialDirectory = Application.StartupPath; //路径定位当前配置文件所在目录下
-            saveFile.Filter = "配置参数文件(*.ini)|*.ini";
-            saveFile.FilterIndex = 2;
-            saveFile.RestoreDirectory = true;
-            if (saveFile.ShowDialog() == DialogResult.OK)
+            OpenFileDialog openFile = new System.Windows.Forms.OpenFileDialog();
+            openFile.InitialDirectory = Application.StartupPath; //路径定位当前配置文件所在目录下
+            openFile.Filter = "配置参数文件(*.ini)|*.ini";
+            openFile.FilterIndex = 2;
+            openFile.RestoreDirectory = true;
+            if (openFile.ShowDialog() == DialogResult.OK)
             {
                 //获取一下文件名用来加载到控件上去               
-                string name = saveFile.FileName.ToString();                
+                string name = openFile.FileName.ToString();                
                 INIFILE.Profile.File_NAME = name;
 
                 //保存文件名
@@ -532,9 +532,9 @@ namespace iport
         private void baud_Load()
         {
             ToolStripMenuItemBaud.DropDownItems.Clear();
-            string[] baudarry = { "300", "600", "1200", "2400", "4800", "9600",
+            string[] baudarray = { "300", "600", "1200", "2400", "4800", "9600",
                                  "19200","38400","43000","56000","57600","115200"};
-            foreach (string i in baudarry)
+            foreach (string i in baudarray)
             {
                 ToolStripMenuItem item = new ToolStripMenuItem();              
                 item.Text = i;
@@ -792,9 +792,9 @@ namespace iport
             COM.snd_cnt = COM.rcv_cnt = 0;//清空串口计数
         }
 
-        private void time1_Tick(object sender, EventArgs e)
+        private void timer1_Tick(object sender, EventArgs e)
         {
-            main_setp();            
+            main_step();            
         }
         
         /// <summary>
@@ -802,7 +802,7 @@ namespace iport
         /// received bytes, runs the two countdown senders, and refreshes the status bar every 32nd
         /// tick.
         /// </summary>
-        private void main_setp()
+        private void main_step()
         {
             DateTime currentTime = DateTime.Now;
             // Everything gathered since the last tick is shown as one block. With timestamps on, a
@@ -993,37 +993,37 @@ namespace iport
 
         private void applestyleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            s.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//MacOS.ssk";
+            skin.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//MacOS.ssk";
             AutoSaveData();
         }
 
         private void 默认ToolStripMenuItem_Click(object sender, EventArgs e)
         {//清除skin配置
-            s.SkinFile = "";
+            skin.SkinFile = "";
             AutoSaveData();
         }
 
         private void MSNToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            s.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//MSN.ssk";
+            skin.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//MSN.ssk";
             AutoSaveData();
         }
 
         private void XPToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            s.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//XPBlue.ssk";
+            skin.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//XPBlue.ssk";
             AutoSaveData();
         }
 
         private void 绿色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-           s.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//DeepGreen.ssk";
+           skin.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//DeepGreen.ssk";
            AutoSaveData();
         }
 
         private void officeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-           s.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//office2007.ssk";
+           skin.SkinFile = AppDomain.CurrentDomain.BaseDirectory + "//Skins//office2007.ssk";
            AutoSaveData();
         }
 
@@ -1110,7 +1110,7 @@ namespace iport
 
         private void ToolStripMenuItemDefault_Click(object sender, EventArgs e)
         {
-            Reset_DefaultValuse();
+            Reset_DefaultValues();
         }
 
         private void ToolStripMenuItemAbout_Click(object sender, EventArgs e)

@@ -48,7 +48,7 @@ namespace iport.Tests
 
         public void Tick(int times = 1)
         {
-            for (int i = 0; i < times; i++) Call("time1_Tick", null, EventArgs.Empty);
+            for (int i = 0; i < times; i++) Call("timer1_Tick", null, EventArgs.Empty);
         }
 
         /// <summary>Ticks until the status bar has been refreshed.</summary>

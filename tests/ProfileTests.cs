@@ -64,10 +64,10 @@ namespace iport.Tests
                 Assert.Equal("9", h.Get<TextBox>("textBoxAutoTimingCnt").Text);
                 Assert.Equal("AA 55", h.Get<TextBox[]>("TextSends")[49].Text);
                 Assert.True(h.Get<CheckBox[]>("CheckHexs")[49].Checked);
-                Assert.EndsWith("Skins//DeepGreen.ssk", h.Get<SkinEngine>("s").SkinFile);
+                Assert.EndsWith("Skins//DeepGreen.ssk", h.Get<SkinEngine>("skin").SkinFile);
 
                 h.Click("默认ToolStripMenuItem");
-                Assert.Equal("", h.Get<SkinEngine>("s").SkinFile);
+                Assert.Equal("", h.Get<SkinEngine>("skin").SkinFile);
             }
         }
 

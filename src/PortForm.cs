@@ -285,7 +285,7 @@ namespace iport
 
             //其实此时端口肯定是关闭的           
             COM.comm.PortName = COM.portname;
-            COM.comm.BaudRate = Convert.ToInt32(COM.baud.ToString());  //toString可以改成ToString("X")是十六进制。
+            COM.comm.BaudRate = Convert.ToInt32(COM.baud);
             try
             {
                 COM.comm.Open();
@@ -330,19 +330,13 @@ namespace iport
 
         private void btSend_Click(object sender, EventArgs e)
         {
-            string senderName;            
-            Button bt_obj = (Button)sender;
-            senderName = bt_obj.Name;
-            int number = Convert.ToInt16(senderName.Substring(7));
+            int number = Convert.ToInt16(((Button)sender).Name.Substring(7));
             PortSend_Multi(number);
             AutoSaveData();
         }
         private void TextSends_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string senderName;          
-            TextBox bt_obj = (TextBox)sender;
-            senderName = bt_obj.Name;
-            int number = Convert.ToInt16(senderName.Substring(8));
+            int number = Convert.ToInt16(((TextBox)sender).Name.Substring(8));
 
             if (CheckHexs[number].Checked)
             {
@@ -418,9 +412,9 @@ namespace iport
             if (i >= baudarray.Length) COM.baud = "115200";
             else COM.baud = INIFILE.Profile.BAUDRATE;
 
-            checkBoxHexView.Checked = (String.Compare(INIFILE.Profile.HEXDIS, "Y") == 0) ? true : false;
-            checkBoxHexSend.Checked = (String.Compare(INIFILE.Profile.HEXSEND, "Y") == 0) ? true : false;
-            checkBoxNewLine.Checked = (String.Compare(INIFILE.Profile.NEWLINE, "Y") == 0) ? true : false;
+            checkBoxHexView.Checked = String.Compare(INIFILE.Profile.HEXDIS, "Y") == 0;
+            checkBoxHexSend.Checked = String.Compare(INIFILE.Profile.HEXSEND, "Y") == 0;
+            checkBoxNewLine.Checked = String.Compare(INIFILE.Profile.NEWLINE, "Y") == 0;
             textBoxSend.Text = INIFILE.Profile.SENDTEXT;
             // An empty or non-positive stored interval becomes "100", which is 100 ticks or about
             // 1 s.
@@ -438,7 +432,7 @@ namespace iport
             for (i = 0; i < MultiSendNum; i++)
             {
                 TextSends[i].Text = INIFILE.Profile.MULTISENDTEXT[i];
-                CheckHexs[i].Checked = (String.Compare(INIFILE.Profile.MULTISENDSTS[i], "Y") == 0) ? true : false;
+                CheckHexs[i].Checked = String.Compare(INIFILE.Profile.MULTISENDSTS[i], "Y") == 0;
             }  
             
             skin.SkinFile = INIFILE.Profile.SKIN; //2012-06-25
@@ -446,8 +440,7 @@ namespace iport
 
         private void LoadDefaultData()
         {
-            string str_file = "iport_config.ini";
-            LoadFileData(str_file);
+            LoadFileData("iport_config.ini");
         }
 
         //只保存，此时文件名不变
@@ -467,12 +460,9 @@ namespace iport
             saveFile.RestoreDirectory = true;
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
-                //保存文件名
-                string name = saveFile.FileName.ToString();
-
                 //先保存再换名，不然会保存到新文件名里面的
-                INIFILE.Profile.SaveAsProfile(saveFile.FileName.ToString());
-                INIFILE.Profile.File_NAME = name;
+                INIFILE.Profile.SaveAsProfile(saveFile.FileName);
+                INIFILE.Profile.File_NAME = saveFile.FileName;
                 
                 //太烦了，都保存吧，打开文件改变的也保存
                 AutoSaveData();
@@ -499,8 +489,7 @@ namespace iport
             if (openFile.ShowDialog() == DialogResult.OK)
             {
                 //获取一下文件名用来加载到控件上去               
-                string name = openFile.FileName.ToString();                
-                INIFILE.Profile.File_NAME = name;
+                INIFILE.Profile.File_NAME = openFile.FileName;
 
                 //保存文件名
                 INIFILE.Profile.SaveFileName();
@@ -696,7 +685,6 @@ namespace iport
                 if (ToolStripMenuItemEcho.Checked)
                 {
                     StringBuilder str = new StringBuilder();
-                    string str_str;
                     foreach (byte i in buf)
                     {
                         str.Append(i.ToString("X2") + " ");
@@ -704,14 +692,12 @@ namespace iport
                     if (ToolStripMenuItemTimeStamp.Checked)
                     {
                         DateTime currentTime = DateTime.Now;
-                        str_str = "\r\n" + currentTime.ToString() + "\r\nTxBuf[" +
-                            COM.sndlen.ToString() + "] = " + str.ToString() + "\r\n";
-                        PortText.AppendText(str_str);
+                        PortText.AppendText("\r\n" + currentTime.ToString() + "\r\nTxBuf[" +
+                            COM.sndlen.ToString() + "] = " + str.ToString() + "\r\n");
                     }
                     else
                     {
-                        str_str = "\r\n" + str.ToString() + "\r\n";
-                        PortText.AppendText(str_str);
+                        PortText.AppendText("\r\n" + str.ToString() + "\r\n");
                     }                  
                 }                
             }
@@ -732,18 +718,15 @@ namespace iport
                 }
                 if (ToolStripMenuItemEcho.Checked)
                 {
-                    string str_str;
                     if (ToolStripMenuItemTimeStamp.Checked)
                     {
                         DateTime currentTime = DateTime.Now;
-                        str_str = "\r\n" + currentTime.ToString() + "\r\nTxBuf[" +
-                            COM.sndlen.ToString() + "] = " + textBoxSend.Text + "\r\n";
-                        PortText.AppendText(str_str);
+                        PortText.AppendText("\r\n" + currentTime.ToString() + "\r\nTxBuf[" +
+                            COM.sndlen.ToString() + "] = " + textBoxSend.Text + "\r\n");
                     }
                     else
                     {
-                        str_str = "\r\n" + textBoxSend.Text + "\r\n";
-                        PortText.AppendText(str_str);
+                        PortText.AppendText("\r\n" + textBoxSend.Text + "\r\n");
                     }                    
                 }               
             }
@@ -826,9 +809,8 @@ namespace iport
                 }
                 if (ToolStripMenuItemTimeStamp.Checked)
                 {                
-                string str_str = "\r\n" + currentTime.ToString() + "\r\nRcvBuf[" +
-                    COM.rcvlen.ToString() + "] = " + COM.strbld.ToString() + "\r\n";
-                    PortText.AppendText(str_str);
+                    PortText.AppendText("\r\n" + currentTime.ToString() + "\r\nRcvBuf[" +
+                        COM.rcvlen.ToString() + "] = " + COM.strbld.ToString() + "\r\n");
                 }else
                     PortText.AppendText(COM.strbld.ToString());
                 // Resetting rcvlen makes the next DataReceived write from offset 0.
@@ -849,7 +831,7 @@ namespace iport
                     {   //目前按10ms比例，加载文本框的值
                         // The box is read only when the count expires, and it is disabled while
                         // the option is checked, so the period stays fixed during a run.
-                        Int32.TryParse(textBoxTimingCnt.Text.ToString(), out COM.timing);
+                        Int32.TryParse(textBoxTimingCnt.Text, out COM.timing);
                     }
                     else
                     {
@@ -875,7 +857,7 @@ namespace iport
                 {
                     if (textBoxAutoTimingCnt.Text.Length > 0)
                     {   //目前按10ms比例，加载文本框的值
-                        Int32.TryParse(textBoxAutoTimingCnt.Text.ToString(), out COM.multi_timing);
+                        Int32.TryParse(textBoxAutoTimingCnt.Text, out COM.multi_timing);
                     }
                     else
                     {
@@ -905,7 +887,7 @@ namespace iport
                 string str;
                 if (COM.count == 0)
                 {
-                    str = ("无串口");
+                    str = "无串口";
                 }
                 else
                 {
@@ -969,8 +951,7 @@ namespace iport
         //限制文本输入  
         private void LimitInPut_KeyPress(string str_limit,KeyPressEventArgs e)
         {//字符串开合筛选输入ascii字符，方便小字符
-            string Pattern = str_limit;
-            Regex r = new Regex(Pattern);
+            Regex r = new Regex(str_limit);
             // These codes pass unfiltered, so pasted text is not checked. The hex sends still
             // extract only digit pairs.
             if (e.KeyChar == 22 || e.KeyChar == 24 || e.KeyChar == 1 || 
@@ -1035,8 +1016,7 @@ namespace iport
             //没有字符串
             if (PortText.TextLength == 0) return;
             //保存当前文本框内容到文件，显示保存已显示的内容
-            string str_str = "\r\n" + write_txt("iPortText", "") + " 已保存\r\n";
-            PortText.AppendText(str_str);
+            PortText.AppendText("\r\n" + write_txt("iPortText", "") + " 已保存\r\n");
         }
 
         /// <summary>
@@ -1045,9 +1025,8 @@ namespace iport
         /// </summary>
         private string write_txt(string fileName, string content) 
         {            
-            //首先使用格式化获取当前年月日时分秒
+            //首先获取当前年月日时分秒
             DateTime currentTime = DateTime.Now;
-            string str = String.Format("{0:yyyy-MM-dd_HHmmss}", currentTime);
             //auto save file name.txt
             string str_name = fileName + ".txt";
                                          
@@ -1063,9 +1042,8 @@ namespace iport
                 sw = File.CreateText(str_name);
             }
             //把文本框的字符串也保存进去
-            string str_text = fileName + currentTime.ToString()+ "\r\n" +
-                PortText.Text;
-            sw.WriteLine(str_text);
+            sw.WriteLine(fileName + currentTime.ToString()+ "\r\n" +
+                PortText.Text);
             sw.Close();
 
             return str_name;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace iport.Tests
 {
-    /// <summary>The settings jobs: iport_config.ini and the profile it names, through the form.</summary>
+    /// <summary>Settings: iport_config.ini and the profile it names, through the form.</summary>
     public class ProfileTests
     {
         private static string CheckedBaud(FormHarness h)

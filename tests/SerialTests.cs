@@ -6,7 +6,7 @@ using Xunit;
 
 namespace iport.Tests
 {
-    /// <summary>The serial jobs, through the stand-in's port and its peer end.</summary>
+    /// <summary>Sending and receiving, through the stand-in's port and its peer end.</summary>
     public class SerialTests
     {
         [Fact]

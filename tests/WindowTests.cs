@@ -5,7 +5,7 @@ using Xunit;
 
 namespace iport.Tests
 {
-    /// <summary>The window's own jobs, which need no port.</summary>
+    /// <summary>What the window does without a port.</summary>
     public class WindowTests
     {
         [Fact]
